@@ -1,0 +1,7 @@
+namespace Levélleső
+{
+    class Általános
+    {
+        public static Beállítások beállítások = new Beállítások();
+    }
+}

@@ -1,0 +1,43 @@
+using System;
+
+namespace Pop3
+{
+	/// <summary>
+	/// Summary description for Pop3SendException.
+	/// </summary>
+	public class Pop3SendException : System.Exception
+	{
+		private string m_exceptionString;
+		/// <summary>
+		/// pop3 send exception constructor
+		/// </summary>
+		public Pop3SendException()
+		{
+			m_exceptionString = null;
+		}
+		/// <summary>
+		/// pop3 send exception constructor
+		/// </summary>
+		/// <param name="exceptionString">exception string</param>
+		public Pop3SendException(string exceptionString)
+		{
+			m_exceptionString = exceptionString;
+		}
+		/// <summary>
+		/// pop3 send exception constructor
+		/// </summary>
+		/// <param name="exceptionString">exception string</param>
+		/// <param name="ex">exception</param>
+		public Pop3SendException(string exceptionString, Exception ex) : base(exceptionString, ex)
+		{
+		}
+		/// <summary>
+		/// return exception as string
+		/// </summary>
+		/// <returns>exception as string</returns>
+		public override string ToString()
+		{
+			return m_exceptionString;
+		}
+	}
+}
