@@ -100,9 +100,9 @@ namespace Levélleső
 					{
 						POP3Adat POP3Adat = new POP3Adat();
 						POP3Adatok.Add(POP3Adat);
-						POP3Adat.szerver = titkosító.Decrypt(br.ReadString(),"",256);
-						POP3Adat.felh = titkosító.Decrypt(br.ReadString(),"",256);
-						POP3Adat.jelszó = titkosító.Decrypt(br.ReadString(),"",256);
+						POP3Adat.szerver = titkosító.Decrypt(br.ReadString(),"ENCRYPTION_PASSPHRASE_PLACEHOLDER",256);
+						POP3Adat.felh = titkosító.Decrypt(br.ReadString(),"ENCRYPTION_PASSPHRASE_PLACEHOLDER",256);
+						POP3Adat.jelszó = titkosító.Decrypt(br.ReadString(),"ENCRYPTION_PASSPHRASE_PLACEHOLDER",256);
 						POP3Adat.aktív = br.ReadBoolean();
 						POP3Adat.frissebbÓra = br.ReadInt32();
 					}
@@ -113,15 +113,15 @@ namespace Levélleső
 					{
 						IMAPAdat IMAP1Adat = new IMAPAdat();
 						IMAPAdatok.Add(IMAP1Adat);
-						IMAP1Adat.szerver = titkosító.Decrypt(br.ReadString(),"",256);
-						IMAP1Adat.felh = titkosító.Decrypt(br.ReadString(),"",256);
-						IMAP1Adat.jelszó = titkosító.Decrypt(br.ReadString(),"",256);
+						IMAP1Adat.szerver = titkosító.Decrypt(br.ReadString(),"ENCRYPTION_PASSPHRASE_PLACEHOLDER",256);
+						IMAP1Adat.felh = titkosító.Decrypt(br.ReadString(),"ENCRYPTION_PASSPHRASE_PLACEHOLDER",256);
+						IMAP1Adat.jelszó = titkosító.Decrypt(br.ReadString(),"ENCRYPTION_PASSPHRASE_PLACEHOLDER",256);
 						IMAP1Adat.aktív = br.ReadBoolean();
 						IMAP1Adat.frissebbÓra = br.ReadInt32();
 						IMAP1Adat.csakOlvasatlanok = br.ReadBoolean();
 					}
 
-					jelszó = titkosító.Decrypt(br.ReadString(),"",256);
+					jelszó = titkosító.Decrypt(br.ReadString(),"ENCRYPTION_PASSPHRASE_PLACEHOLDER",256);
 					checkSec = br.ReadInt32();
 					bezárásViselkedés = br.ReadInt16();
 				}

@@ -37,7 +37,7 @@ namespace Pop3
 		}
 
 
-		public Pop3MessageException(string exceptionString)
+		public Pop3MessageException(string exceptionString) : base(exceptionString)
 		{
 			m_exceptionString = exceptionString;
 		}

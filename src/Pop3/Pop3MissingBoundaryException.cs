@@ -19,7 +19,7 @@ namespace Pop3
 		/// pop3 missing boundary exception constructor
 		/// </summary>
 		/// <param name="exceptionString">exception string</param>
-		public Pop3MissingBoundaryException(string exceptionString)
+		public Pop3MissingBoundaryException(string exceptionString) : base(exceptionString)
 		{
 			m_exceptionString = exceptionString;
 		}

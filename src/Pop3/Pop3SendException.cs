@@ -19,7 +19,7 @@ namespace Pop3
 		/// pop3 send exception constructor
 		/// </summary>
 		/// <param name="exceptionString">exception string</param>
-		public Pop3SendException(string exceptionString)
+		public Pop3SendException(string exceptionString) : base(exceptionString)
 		{
 			m_exceptionString = exceptionString;
 		}
