@@ -215,6 +215,7 @@ namespace Levélleső
             contextMenuStrip1.Enabled = false;
             if (!Jelszóbekérés(false))
             {
+                kellKérdésBezárásElőtt = false;
                 this.Close();
                 return;
             }
@@ -673,14 +674,14 @@ namespace Levélleső
         private void lv_DrawItem(object sender, DrawListViewItemEventArgs e)
         {
             // Even rows get a light grey background for striping; odd rows keep the default item
-            // colour captured in the constructor.
+            // colour captured in the constructor. Set only on a change: each set redraws the item.
             if (e.ItemIndex % 2 == 0)
             {
-                e.Item.BackColor = Color.FromArgb(242, 242, 242);
+                if (e.Item.BackColor != Color.FromArgb(242, 242, 242)) e.Item.BackColor = Color.FromArgb(242, 242, 242);
             }
             else
             {
-                e.Item.BackColor = alaplistaháttérszín;
+                if (e.Item.BackColor != alaplistaháttérszín) e.Item.BackColor = alaplistaháttérszín;
             }
             e.DrawDefault = true;
         }
