@@ -1,14 +1,16 @@
 #!/usr/bin/env bash
-# Builds everything and runs all tests: starts Xvfb (display :99) and openbox unless a display is set, and a
+# Builds everything and runs all tests: unless a display is set, starts Xvfb (xvfb-run) with openbox; and a
 # Dovecot on 127.0.0.1 (POP3 110, IMAP 143) with the test mailboxes posta, imap and ures (password titok).
 set -eu
+if [ -z "${DISPLAY:-}" ]; then
+  exec xvfb-run -a -s "-screen 0 1024x768x24" env LEVELLESO_XVFB=1 bash "$0" "$@"
+fi
 cd "$(dirname "$0")/.."
 
-if [ -z "${DISPLAY:-}" ]; then
-  export DISPLAY=:99
-  [ -e /tmp/.X11-unix/X99 ] || { Xvfb :99 -screen 0 1024x768x24 >/dev/null 2>&1 & sleep 2; }
+if [ -n "${LEVELLESO_XVFB:-}" ]; then
   # a window manager, without which a window cannot be minimized
-  pgrep -x openbox >/dev/null || { openbox >/dev/null 2>&1 & sleep 1; }
+  openbox >/dev/null 2>&1 &
+  sleep 1
 fi
 
 D=$(mktemp -d /tmp/levelleso-teszt.XXXXXX)
