@@ -55,6 +55,8 @@ namespace Levélleső.Tesztek
                     new[] { "anna@pelda.hu", "Kiss Ádám <adam@pelda.hu>", "Új levél", Pop3Tesztek.Helyi(12, 9, 20, 45, 10).ToString("yyyy. MM. dd. HH:mm:ss") } }, sorok);
                 Assert.Equal("Zefiro Levélleső\n127.0.0.1 (1 levél)\nlocalhost (1 levél)", Mező<NotifyIcon>(f, "notifyIcon1").Text);
                 Assert.True(Mező<bool>(f, "villogtatniKell"));
+                // The failing account's error balloon, a form of its own under Mono
+                Assert.Contains(Application.OpenForms.Cast<Form>(), x => x.GetType().Name == "BalloonWindow" && x.Text.StartsWith("127.0.0.1 - posta:\n-ERR"));
             });
         }
 
