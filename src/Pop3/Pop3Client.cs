@@ -129,12 +129,8 @@ namespace Pop3
 			while(true)
 			{
 				string answer = m_pop3State.sb.ToString();
-				if(answer.StartsWith("-ERR") && answer.EndsWith("\r\n"))
-				{
-					if(multiLine)
-						throw new Pop3MessageException(answer.Trim());
-					return answer.Trim();
-				}
+				if(multiLine && answer.StartsWith("-ERR") && answer.EndsWith("\r\n"))
+					throw new Pop3MessageException(answer.Trim());
 				if(!multiLine && answer.EndsWith("\r\n"))
 					return answer.Trim();
 				if(multiLine && answer.EndsWith("\r\n.\r\n"))

@@ -54,17 +54,17 @@ namespace LumiSoft.Net.IMAP.Client
                 : mappa.Fetch(startNo - 1, endNo == -1 ? -1 : endNo - 1, mit);
 
             List<IMAP_FetchItem> elemek = new List<IMAP_FetchItem>();
-            foreach (IMessageSummary ö in összegzések)
+            foreach (IMessageSummary összegzés in összegzések)
             {
                 MemoryStream ms = new MemoryStream();
-                using (Stream s = headersOnly ? mappa.GetStream(ö.UniqueId, "HEADER") : mappa.GetStream(ö.UniqueId))
+                using (Stream s = headersOnly ? mappa.GetStream(összegzés.UniqueId, "HEADER") : mappa.GetStream(összegzés.UniqueId))
                 {
                     s.CopyTo(ms);
                 }
-                elemek.Add(new IMAP_FetchItem((ö.Flags.Value & MessageFlags.Seen) == 0, (int)ö.UniqueId.Id, (int)ö.Size.Value, headersOnly, ms.ToArray()));
+                elemek.Add(new IMAP_FetchItem((összegzés.Flags.Value & MessageFlags.Seen) == 0, (int)összegzés.UniqueId.Id, (int)összegzés.Size.Value, headersOnly, ms.ToArray()));
                 if (setSeenFlag)
                 {
-                    mappa.AddFlags(ö.UniqueId, MessageFlags.Seen, true);
+                    mappa.AddFlags(összegzés.UniqueId, MessageFlags.Seen, true);
                 }
             }
             return elemek.ToArray();
