@@ -606,6 +606,7 @@ namespace Levélleső
         /// </summary>
         void KilépésElőtt()
         {
+            notifyIcon1.Visible = false;
             futhat = false;
             Thread.Sleep(2000);
             fogadóSzál.Abort();

@@ -99,8 +99,6 @@ namespace Levélleső.Tesztek
             }
             finally
             {
-                // Under Mono a tray icon whose balloon is still up fails when finalized at exit.
-                Mező<NotifyIcon>(f, "notifyIcon1").Visible = false;
                 if (!f.IsDisposed) { Kattint(f, "bezárToolStripMenuItem"); }
                 Vár(() => !Mező<Thread>(f, "fogadóSzál").IsAlive && !Mező<Thread>(f, "villogtatóSzál").IsAlive, "a szálak leállása");
             }
