@@ -23,7 +23,15 @@ namespace Levélleső
         {
             ic = new IMAP_Client();
             ic.Connect(szerver, 143);
-            ic.Authenticate(felh, jelszó);
+            try
+            {
+                ic.Authenticate(felh, jelszó);
+            }
+            catch
+            {
+                ic.Disconnect();
+                throw;
+            }
             DateTimeParser.Init();
         }
 

@@ -122,10 +122,9 @@ namespace Levélleső
                 }
                 else
                 {
-                    // notifyIcon text is limited in length by Windows Forms, so many accounts in
-                    // niSzöveg can make this assignment throw and end the application through the
-                    // catch.
-                    notifyIcon1.Text = niText;
+                    // notifyIcon text is limited to 63 characters by Windows Forms, so a longer
+                    // niSzöveg from many accounts is cut to fit.
+                    notifyIcon1.Text = niText.Length > 63 ? niText.Substring(0, 63) : niText;
                     System.Windows.Forms.Application.DoEvents();
                 }
             }
@@ -462,9 +461,12 @@ namespace Levélleső
                     // Cleared only after the whole pass, so requests made during a check are
                     // absorbed into it rather than queued for a second run.
                     this.fogadniKell = false;
-                    // This label is set directly from the worker thread, unlike the other UI
-                    // updates, which go through Invoke.
-                    utolsóEllenőrzésL.Text = "Utolsó ellenőrzés: " + ellenőrzésDátuma.ToString("yyyy. MM. dd. HH:mm");
+                    // This label is set through Invoke, like the other UI updates.
+                    try
+                    {
+                        this.Invoke(new MethodInvoker(delegate { utolsóEllenőrzésL.Text = "Utolsó ellenőrzés: " + ellenőrzésDátuma.ToString("yyyy. MM. dd. HH:mm"); }));
+                    }
+                    catch { System.Windows.Forms.Application.Exit(); }
                 }
 
                 if (!futhat)

@@ -45,7 +45,7 @@ namespace Pop3
 
 		public Pop3MessageException(string exceptionString, Exception ex) : base(exceptionString, ex)
 		{
-
+			m_exceptionString = exceptionString;
 		}
 
 		#endregion
@@ -114,13 +114,16 @@ namespace Pop3
 			string str2 = str;
 
 			// Decode base64 encoding text
-			try
+			if(contentTransferEncoding != null && contentTransferEncoding.ToLower() == "base64")
 			{
-				byte[] bytes = Convert.FromBase64String(str2);
-				str2 = s_enc.GetString(bytes,0,bytes.Length);
-			}
-			catch
-			{
+				try
+				{
+					byte[] bytes = Convert.FromBase64String(str2);
+					str2 = s_enc.GetString(bytes,0,bytes.Length);
+				}
+				catch
+				{
+				}
 			}
 
 			// Decode quoted printable encoding text
@@ -171,12 +174,19 @@ namespace Pop3
 		//======================================================================	
 		private static string matchEvaluatorMIMEEnc2Str(Match m)
 		{
-			// Check charset
-			s_enc = System.Text.Encoding.GetEncoding(m.Groups[1].Value);
+			// Check charset; an unknown one leaves the word as it is
+			try
+			{
+				s_enc = System.Text.Encoding.GetEncoding(m.Groups[1].Value);
+			}
+			catch
+			{
+				return m.Value;
+			}
 
-			// Decode base64
+			// Decode base64 (B encoding)
 			string str = m.Groups[3].Value;
-			if((str.Length % 4) == 0)
+			if(m.Groups[2].Value.ToUpper() == "B" && (str.Length % 4) == 0)
 			{
 				bool bBase64 = false;
 				try
@@ -238,8 +248,15 @@ namespace Pop3
 
 		private static string matchEvaluatorMIMEEnc2Str2(Match m)
 		{
-			// Check charset
-			s_enc = System.Text.Encoding.GetEncoding(m.Groups[1].Value);
+			// Check charset; text with two apostrophes but no charset before them is left as it is
+			try
+			{
+				s_enc = System.Text.Encoding.GetEncoding(m.Groups[1].Value);
+			}
+			catch
+			{
+				return m.Value;
+			}
 
 			// Decode base64
 			string str = m.Groups[2].Value;

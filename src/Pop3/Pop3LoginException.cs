@@ -33,6 +33,7 @@ namespace Pop3
 		/// <param name="ex">exception</param>
 		public Pop3LoginException(string exceptionString, Exception ex) : base(exceptionString, ex)
 		{
+			m_exceptionString = exceptionString;
 		}
 
 		/// <summary>

@@ -30,6 +30,7 @@ namespace Pop3
 		/// <param name="ex">exception</param>
 		public Pop3MissingBoundaryException(string exceptionString, Exception ex) : base(exceptionString, ex)
 		{
+			m_exceptionString = exceptionString;
 		}
 		/// <summary>
 		/// return exception as string

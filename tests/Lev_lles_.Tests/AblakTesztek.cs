@@ -46,14 +46,19 @@ namespace Levélleső.Tesztek
             b.HozzáadPOP3(true, 0, "127.0.0.1", "posta", "rossz");
             b.HozzáadPOP3(true, (int)(DateTime.Now - new DateTime(2026, 12, 8, 0, 0, 0, DateTimeKind.Utc).ToLocalTime()).TotalHours, "127.0.0.1", "posta", "titok");
             b.HozzáadIMAP(true, 0, true, "localhost", "imap", "titok");
+            b.HozzáadIMAP(true, 0, true, "127.0.0.1", "imap", "titok");
+            // Any exit then ends the program at once, without the close question
+            b.bezárásViselkedés = Beállítások.BezárásViselkedés.Kilép;
             Fut(b, f =>
             {
                 Ellenőrzésig(f);
                 string[][] sorok = Mező<ListView>(f, "lv").Items.Cast<ListViewItem>().Select(i => i.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text).ToArray()).ToArray();
                 Assert.Equal(new[] {
                     new[] { "anna@pelda.hu", "Nagy Eva <eva@pelda.hu>", "Masodik level", Pop3Tesztek.Helyi(12, 8, 8, 30).ToString("yyyy. MM. dd. HH:mm:ss") },
+                    new[] { "anna@pelda.hu", "Kiss Ádám <adam@pelda.hu>", "Új levél", Pop3Tesztek.Helyi(12, 9, 20, 45, 10).ToString("yyyy. MM. dd. HH:mm:ss") },
                     new[] { "anna@pelda.hu", "Kiss Ádám <adam@pelda.hu>", "Új levél", Pop3Tesztek.Helyi(12, 9, 20, 45, 10).ToString("yyyy. MM. dd. HH:mm:ss") } }, sorok);
-                Assert.Equal("Zefiro Levélleső\n127.0.0.1 (1 levél)\nlocalhost (1 levél)", Mező<NotifyIcon>(f, "notifyIcon1").Text);
+                // Three accounts' counts are longer than the tray text may be
+                Assert.Equal("Zefiro Levélleső\n127.0.0.1 (1 levél)\nlocalhost (1 levél)\n127.0.", Mező<NotifyIcon>(f, "notifyIcon1").Text);
                 Assert.True(Mező<bool>(f, "villogtatniKell"));
                 // The failing account's error balloon, a form of its own under Mono
                 Assert.Contains(Application.OpenForms.Cast<Form>(), x => x.GetType().Name == "BalloonWindow" && x.Text.StartsWith("127.0.0.1 - posta:\n-ERR"));
@@ -65,20 +70,26 @@ namespace Levélleső.Tesztek
         {
             Beállítások b = new Beállítások();
             b.checkSec = 120;
-            Fut(b, f =>
+            // The checking thread may touch the form only through Invoke
+            Control.CheckForIllegalCrossThreadCalls = true;
+            try
             {
-                Ellenőrzésig(f);
-                Timer időzítő = Mező<Timer>(f, "timer1");
-                Assert.True(időzítő.Enabled);
-                Assert.Equal(120000, időzítő.Interval);
-                foreach (string gomb in new[] { "ellenőrzésB", "levelekEllenőrzéseToolStripMenuItem" })
+                Fut(b, f =>
                 {
-                    Mező<ToolStripStatusLabel>(f, "utolsóEllenőrzésL").Text = "";
-                    Kattint(f, gomb);
                     Ellenőrzésig(f);
-                    Assert.StartsWith("Utolsó ellenőrzés: " + DateTime.Now.ToString("yyyy. MM. dd."), Mező<ToolStripStatusLabel>(f, "utolsóEllenőrzésL").Text);
-                }
-            });
+                    Timer időzítő = Mező<Timer>(f, "timer1");
+                    Assert.True(időzítő.Enabled);
+                    Assert.Equal(120000, időzítő.Interval);
+                    foreach (string gomb in new[] { "ellenőrzésB", "levelekEllenőrzéseToolStripMenuItem" })
+                    {
+                        Mező<ToolStripStatusLabel>(f, "utolsóEllenőrzésL").Text = "";
+                        Kattint(f, gomb);
+                        Ellenőrzésig(f);
+                        Assert.StartsWith("Utolsó ellenőrzés: " + DateTime.Now.ToString("yyyy. MM. dd."), Mező<ToolStripStatusLabel>(f, "utolsóEllenőrzésL").Text);
+                    }
+                });
+            }
+            finally { Control.CheckForIllegalCrossThreadCalls = false; }
         }
 
         [Fact]

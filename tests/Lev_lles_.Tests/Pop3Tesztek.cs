@@ -48,6 +48,16 @@ namespace Levélleső.Tesztek
         }
 
         [Fact]
+        public void Pop3Client_bezárás_után_küldési_hiba()
+        {
+            Pop3Client kliens = new Pop3Client("posta", "titok", "127.0.0.1");
+            kliens.OpenInbox();
+            kliens.CloseConnection();
+            Pop3SendException hiba = Assert.Throws<Pop3SendException>(() => kliens.NextEmail(true));
+            Assert.StartsWith("Sending failed: ", hiba.ToString());
+        }
+
+        [Fact]
         public void ParseHeader_folytatósor_soreleji_újsor_kódolt_szavak()
         {
             Pop3Message levél = new Pop3Message();
@@ -56,6 +66,13 @@ namespace Levélleső.Tesztek
             Assert.Equal("Kovács <a@pelda.hu>", levél.To);
             Assert.Equal("Hosszú tárgy", levél.Subject);
             Assert.Equal("Kiss Ádám", levél.FromLong);
+        }
+
+        [Fact]
+        public void Decode_Q_szó_base64_betűkkel_és_két_aposztróf()
+        {
+            Assert.Equal("Szia", Pop3Decoder.Decode("=?UTF-8?Q?Szia?="));
+            Assert.Equal("Don''t panic", Pop3Decoder.Decode("Don''t panic"));
         }
 
         [Theory]
@@ -80,12 +97,15 @@ namespace Levélleső.Tesztek
         }
 
         [Fact]
-        public void ParseEmail_quoted_printable_törzs()
+        public void ParseEmail_quoted_printable_és_sima_törzs()
         {
             Pop3Message levél = new Pop3Message();
             levél.ParseEmail(new string[] { "Content-Type: text/plain; charset=\"ISO-8859-2\"", "Content-Transfer-Encoding: quoted-printable",
                 "", "Sz=E9p nap, hossz=", "=FA sor." });
             Assert.Equal("Szép nap, hosszú sor.", levél.Body);
+            levél = new Pop3Message();
+            levél.ParseEmail(new string[] { "Content-Type: text/plain", "", "Szia" });
+            Assert.Equal("Szia", levél.Body);
         }
 
         [Fact]
@@ -104,7 +124,8 @@ namespace Levélleső.Tesztek
         public void ParseEmail_határ_nélkül()
         {
             Pop3Message levél = new Pop3Message();
-            Assert.Throws<Pop3MissingBoundaryException>(() => levél.ParseEmail(new string[] { "Content-Type: multipart/mixed", "", "x" }));
+            Pop3MissingBoundaryException hiba = Assert.Throws<Pop3MissingBoundaryException>(() => levél.ParseEmail(new string[] { "Content-Type: multipart/mixed", "", "x" }));
+            Assert.Equal("Missing boundary in a multipart/mixed message", hiba.Message);
         }
     }
 }
