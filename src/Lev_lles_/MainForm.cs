@@ -299,7 +299,7 @@ namespace Levélleső
 
                     int i, j;
                     Beállítások.POP3Adat popAdat;
-                    //ÚJ A.01. listaView elemének létrehozása
+                    // listaView elemének létrehozása
                     ListViewItem item;
                     // futhat is checked on every account and message so a shutdown request stops
                     // the pass between steps instead of waiting for all servers.
@@ -320,9 +320,9 @@ namespace Levélleső
                                     // frissebbÓra of 0 lists every message; otherwise only those
                                     // dated within that many hours before the check started, e.g.
                                     // 24 keeps mail newer than the check time minus one day.
-                                    if (popAdat.frissebbÓra == 0 || client.Date >= ellenőrzésDátuma.AddHours((float)popAdat.frissebbÓra * -1))
+                                    if (popAdat.frissebbÓra == 0 || client.Date >= ellenőrzésDátuma.AddHours(popAdat.frissebbÓra * -1))
                                     {
-                                        //ÚJ A.02. listaView elemének összeállítása
+                                        // listaView elemének összeállítása
                                         item = new ListViewItem(client.To);
                                         item.SubItems.Add(client.FromLong);
                                         item.SubItems.Add(client.Subject);
@@ -374,16 +374,16 @@ namespace Levélleső
                     {
                         IMAPClient imapClient = null;
 
-                        int imapAdat;
-                        for (imapAdat = 0; futhat && imapAdat < Általános.beállítások.IMAPAdatok.Count; imapAdat++)
+                        int imapIndex;
+                        for (imapIndex = 0; futhat && imapIndex < Általános.beállítások.IMAPAdatok.Count; imapIndex++)
                         {
                             j = 0;
-                            Beállítások.IMAPAdat imapAdnatai = (Beállítások.IMAPAdat)Általános.beállítások.IMAPAdatok[imapAdat];
-                            if (imapAdnatai.aktív)
+                            Beállítások.IMAPAdat imapAdatai = (Beállítások.IMAPAdat)Általános.beállítások.IMAPAdatok[imapIndex];
+                            if (imapAdatai.aktív)
                             {
                                 try
                                 {
-                                    imapClient = new IMAPClient(imapAdnatai.felh, imapAdnatai.jelszó, imapAdnatai.szerver);
+                                    imapClient = new IMAPClient(imapAdatai.felh, imapAdatai.jelszó, imapAdatai.szerver);
                                     imapClient.OpenInbox(true);
 
                                     IMAPMessage mess = imapClient.NextEmail();
@@ -392,13 +392,13 @@ namespace Levélleső
                                         // With csakOlvasatlanok set, read messages are skipped
                                         // without counting; NextEmail must still be called here or
                                         // the loop would never advance.
-                                        if (imapAdnatai.csakOlvasatlanok && !mess.új)
+                                        if (imapAdatai.csakOlvasatlanok && !mess.új)
                                             mess = imapClient.NextEmail();
                                         else
                                         {
-                                            if (imapAdnatai.frissebbÓra == 0 || mess.Date >= ellenőrzésDátuma.AddHours((float)imapAdnatai.frissebbÓra * -1))
+                                            if (imapAdatai.frissebbÓra == 0 || mess.Date >= ellenőrzésDátuma.AddHours(imapAdatai.frissebbÓra * -1))
                                             {
-                                                //ÚJ A.03. listaView elemének összeállítása
+                                                // listaView elemének összeállítása
                                                 item = new ListViewItem(mess.To);
                                                 item.SubItems.Add(mess.FromLong);
                                                 item.SubItems.Add(mess.Subject);
@@ -422,14 +422,14 @@ namespace Levélleső
                                     if (futhat
                                         && this.WindowState != FormWindowState.Minimized)
                                     {
-                                        ShowBallonTipNotifyIcon(10000, "Hiba az ellenőrzés közben", imapAdnatai.szerver + " - " + imapAdnatai.felh + ":\n" + exc.Message, ToolTipIcon.Error);
+                                        ShowBallonTipNotifyIcon(10000, "Hiba az ellenőrzés közben", imapAdatai.szerver + " - " + imapAdatai.felh + ":\n" + exc.Message, ToolTipIcon.Error);
                                     }
                                     if (!futhat) { System.Threading.Thread.CurrentThread.Abort(); break; }
                                 }
 
                                 if (j != 0)
                                 {
-                                    niSzöveg += "\n" + imapAdnatai.szerver + " (" + j + " levél)";
+                                    niSzöveg += "\n" + imapAdatai.szerver + " (" + j + " levél)";
                                 }
                             }
                         }
@@ -570,8 +570,7 @@ namespace Levélleső
                     JelszóbekérőAblak jelszóbekérő = new JelszóbekérőAblak(this);
                     do
                     {
-                        bool OK = (jelszóbekérő.ShowDialog() == DialogResult.OK);
-                        if (!OK) { return false; }
+                        if (jelszóbekérő.ShowDialog() != DialogResult.OK) { return false; }
                     }
                     while (jelszóbekérő.jelszó != Általános.beállítások.jelszó);
                     // A correct password also unlocks, which resets the tray icon and menu states.
