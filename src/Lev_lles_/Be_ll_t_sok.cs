@@ -95,8 +95,8 @@ namespace Levélleső
 				{
 					POP3Adatok.Clear();
 					
-					int POP3Adatok1Hossz = br.ReadInt32();
-					for(int i=0; i<POP3Adatok1Hossz; i++)
+					int hossz = br.ReadInt32();
+					for(int i=0; i<hossz; i++)
 					{
 						POP3Adat POP3Adat = new POP3Adat();
 						POP3Adatok.Add(POP3Adat);
@@ -108,17 +108,17 @@ namespace Levélleső
 					}
 					
 					IMAPAdatok.Clear();
-					POP3Adatok1Hossz = br.ReadInt32();
-					for(int i=0; i<POP3Adatok1Hossz; i++)
+					hossz = br.ReadInt32();
+					for(int i=0; i<hossz; i++)
 					{
-						IMAPAdat IMAP1Adat = new IMAPAdat();
-						IMAPAdatok.Add(IMAP1Adat);
-						IMAP1Adat.szerver = titkosító.Decrypt(br.ReadString(),"ENCRYPTION_PASSPHRASE_PLACEHOLDER",256);
-						IMAP1Adat.felh = titkosító.Decrypt(br.ReadString(),"ENCRYPTION_PASSPHRASE_PLACEHOLDER",256);
-						IMAP1Adat.jelszó = titkosító.Decrypt(br.ReadString(),"ENCRYPTION_PASSPHRASE_PLACEHOLDER",256);
-						IMAP1Adat.aktív = br.ReadBoolean();
-						IMAP1Adat.frissebbÓra = br.ReadInt32();
-						IMAP1Adat.csakOlvasatlanok = br.ReadBoolean();
+						IMAPAdat IMAPAdat = new IMAPAdat();
+						IMAPAdatok.Add(IMAPAdat);
+						IMAPAdat.szerver = titkosító.Decrypt(br.ReadString(),"ENCRYPTION_PASSPHRASE_PLACEHOLDER",256);
+						IMAPAdat.felh = titkosító.Decrypt(br.ReadString(),"ENCRYPTION_PASSPHRASE_PLACEHOLDER",256);
+						IMAPAdat.jelszó = titkosító.Decrypt(br.ReadString(),"ENCRYPTION_PASSPHRASE_PLACEHOLDER",256);
+						IMAPAdat.aktív = br.ReadBoolean();
+						IMAPAdat.frissebbÓra = br.ReadInt32();
+						IMAPAdat.csakOlvasatlanok = br.ReadBoolean();
 					}
 
 					jelszó = titkosító.Decrypt(br.ReadString(),"ENCRYPTION_PASSPHRASE_PLACEHOLDER",256);
@@ -157,24 +157,24 @@ namespace Levélleső
 				bw.Write(POP3Adatok.Count);
 				for(int i=0; i<POP3Adatok.Count; i++)
 				{
-					POP3Adat pa1 = (POP3Adat)POP3Adatok[i];
-					bw.Write(titkosító.Encrypt(pa1.szerver,"ENCRYPTION_PASSPHRASE_PLACEHOLDER",256));
-					bw.Write(titkosító.Encrypt(pa1.felh,"ENCRYPTION_PASSPHRASE_PLACEHOLDER",256));
-					bw.Write(titkosító.Encrypt(pa1.jelszó,"ENCRYPTION_PASSPHRASE_PLACEHOLDER",256));
-					bw.Write(pa1.aktív);
-					bw.Write(pa1.frissebbÓra);
+					POP3Adat pa = (POP3Adat)POP3Adatok[i];
+					bw.Write(titkosító.Encrypt(pa.szerver,"ENCRYPTION_PASSPHRASE_PLACEHOLDER",256));
+					bw.Write(titkosító.Encrypt(pa.felh,"ENCRYPTION_PASSPHRASE_PLACEHOLDER",256));
+					bw.Write(titkosító.Encrypt(pa.jelszó,"ENCRYPTION_PASSPHRASE_PLACEHOLDER",256));
+					bw.Write(pa.aktív);
+					bw.Write(pa.frissebbÓra);
 				}
 
 				bw.Write(IMAPAdatok.Count);
 				for(int i=0; i<IMAPAdatok.Count; i++)
 				{
-					IMAPAdat pa1 = (IMAPAdat)IMAPAdatok[i];
-					bw.Write(titkosító.Encrypt(pa1.szerver,"ENCRYPTION_PASSPHRASE_PLACEHOLDER",256));
-					bw.Write(titkosító.Encrypt(pa1.felh,"ENCRYPTION_PASSPHRASE_PLACEHOLDER",256));
-					bw.Write(titkosító.Encrypt(pa1.jelszó,"ENCRYPTION_PASSPHRASE_PLACEHOLDER",256));
-					bw.Write(pa1.aktív);
-					bw.Write(pa1.frissebbÓra);
-					bw.Write(pa1.csakOlvasatlanok);
+					IMAPAdat pa = (IMAPAdat)IMAPAdatok[i];
+					bw.Write(titkosító.Encrypt(pa.szerver,"ENCRYPTION_PASSPHRASE_PLACEHOLDER",256));
+					bw.Write(titkosító.Encrypt(pa.felh,"ENCRYPTION_PASSPHRASE_PLACEHOLDER",256));
+					bw.Write(titkosító.Encrypt(pa.jelszó,"ENCRYPTION_PASSPHRASE_PLACEHOLDER",256));
+					bw.Write(pa.aktív);
+					bw.Write(pa.frissebbÓra);
+					bw.Write(pa.csakOlvasatlanok);
 				}
 
 				bw.Write(titkosító.Encrypt(jelszó,"ENCRYPTION_PASSPHRASE_PLACEHOLDER",256));
