@@ -88,7 +88,7 @@ namespace Pop3
 				if(objRegExp.IsMatch(str))
 				{			
 					objRegExp.Matches(str);
-					return objRegExp.Replace(str,new MatchEvaluator(matchEvaluatorMIMEEnc2Str2));
+					return objRegExp.Replace(str,new MatchEvaluator(matchEvaluatorHexEnc2Str));
 				}
 				else
 					return str;
@@ -103,12 +103,10 @@ namespace Pop3
 			if(charset != "" && charset != null)
 			{
 				s_enc = System.Text.Encoding.GetEncoding(charset);
-				Encoding enc = System.Text.Encoding.GetEncoding(charset);			
 			}
 			else	// Use default charset "ISO-8859-2"
 			{
 				s_enc = System.Text.Encoding.GetEncoding("ISO-8859-2");
-				Encoding enc = System.Text.Encoding.GetEncoding("ISO-8859-2");			
 			}
 
 			string str2 = str;
@@ -201,8 +199,7 @@ namespace Pop3
 				if(bBase64)
 				{
 					byte[] bytes = Convert.FromBase64String(str);
-					string dststr = s_enc.GetString(bytes,0,bytes.Length);
-					return dststr;
+					return s_enc.GetString(bytes,0,bytes.Length);
 				}			
 			}
 			
@@ -244,9 +241,9 @@ namespace Pop3
 		}
 		#endregion
 
-		#region function matchEvaluatorMIMEEnc2Str2
+		#region function matchEvaluatorHexEnc2Str
 
-		private static string matchEvaluatorMIMEEnc2Str2(Match m)
+		private static string matchEvaluatorHexEnc2Str(Match m)
 		{
 			// Check charset; text with two apostrophes but no charset before them is left as it is
 			try
@@ -274,8 +271,7 @@ namespace Pop3
 			if(bBase64)
 			{
 				byte[] bytes = Convert.FromBase64String(str);
-				string dststr = s_enc.GetString(bytes,0,bytes.Length);
-				return dststr;
+				return s_enc.GetString(bytes,0,bytes.Length);
 			}			
 
 
